@@ -1,0 +1,37 @@
+using System.Net.Sockets;
+
+namespace Protoc
+{
+	/// <summary>
+	/// Server event that carries a single int tag.
+	/// </summary>
+	public class Prot_SEvent_Exception : ProtocBase
+	{
+		public static int id = 899997;
+
+		public int tag;
+
+		public override int GetId
+		{
+			get { return id; }
+		}
+
+		public override void Serialize(tortaVio.ByteOp.ByteOpWriter oper)
+		{
+			oper.WriteInt32(id);
+			oper.WriteInt32(tag);
+		}
+
+		public override void DeSerialize(tortaVio.ByteOp.ByteOpReader oper)
+		{
+			tag = oper.ReadInt32();
+		}
+
+		/// <summary>
+		/// Reset leaves tag alone, so a reused instance keeps its last value.
+		/// </summary>
+		public override void Reset()
+		{
+		}
+	}
+}

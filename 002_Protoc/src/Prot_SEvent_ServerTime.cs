@@ -1,0 +1,37 @@
+using System.Net.Sockets;
+
+namespace Protoc
+{
+	/// <summary>
+	/// Server event carrying a 64-bit ticks value.
+	/// </summary>
+	public class Prot_SEvent_ServerTime : ProtocBase
+	{
+		public static int id = 899998;
+
+		public long ticks;
+
+		public override int GetId
+		{
+			get { return id; }
+		}
+
+		public override void Serialize(tortaVio.ByteOp.ByteOpWriter oper)
+		{
+			oper.WriteInt32(id);
+			oper.WriteInt64(ticks);
+		}
+
+		public override void DeSerialize(tortaVio.ByteOp.ByteOpReader oper)
+		{
+			ticks = oper.ReadInt64();
+		}
+
+		/// <summary>
+		/// Reset leaves ticks unchanged.
+		/// </summary>
+		public override void Reset()
+		{
+		}
+	}
+}
