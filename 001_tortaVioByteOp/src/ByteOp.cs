@@ -225,42 +225,41 @@ namespace tortaVio.ByteOp
         }
 
         /// <summary>
-        /// Reads always decode big-endian and never look at the bigEndian field passed to the
-        /// constructor.
+        /// Reads decode in the byte order given to the constructor, the same order the writer uses.
         /// </summary>
         public Int16 ReadInt16()   // 16位整型按大端排列
         {
             // ReadBytes returns fewer than 2 bytes at end of stream, and the conversion then
             // throws instead of returning a partial value.
-            return GetInt16(br.ReadBytes(2), false);
+            return GetInt16(br.ReadBytes(2), !bigEndian);
         }
 
         public Int32 ReadInt32()   // 32位整型按大端排列
         {
-            return GetInt32(br.ReadBytes(4), false);
+            return GetInt32(br.ReadBytes(4), !bigEndian);
         }
 
 
         public Int64 ReadInt64()   // 64位整型按大端排列
         {
-            return GetInt64(br.ReadBytes(8), false);
+            return GetInt64(br.ReadBytes(8), !bigEndian);
         }
 
 
         public Single ReadFloat()  // 单浮点 //
         {
-            return GetFloat(br.ReadBytes(4), false);
+            return GetFloat(br.ReadBytes(4), !bigEndian);
         }
 
         public Double ReadDouble()  // 双浮点 //
         {
-            return GetDouble(br.ReadBytes(8), false);
+            return GetDouble(br.ReadBytes(8), !bigEndian);
         }
 
         public string ReadString()
         {
             // 先读取长度 4 字节
-            Int32 len = GetInt32(br.ReadBytes(4), false);
+            Int32 len = GetInt32(br.ReadBytes(4), !bigEndian);
             // 读取字符串数据
             byte[] strData = br.ReadBytes(len);
             // 转换字符串返回

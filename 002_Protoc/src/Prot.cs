@@ -668,12 +668,10 @@ public override int GetId
 }
 public int tag;
 public int outTime;
-/// <summary>
-/// Only tag is cleared; outTime keeps its previous value across Reset.
-/// </summary>
 public override void Reset()
 {
   this.tag = 0;
+  this.outTime = 0;
 }
 public override void Serialize(ByteOpWriter oper)
 {
@@ -979,10 +977,6 @@ public override void DeSerialize(ByteOpReader oper)
   this.tag = oper.ReadInt32();  this.verifyType = oper.ReadByte();  this.context = oper.ReadString();
 }
 }
-/// <summary>
-/// All three methods are empty, so Serialize does not write the id either, unlike the other
-/// messages.
-/// </summary>
 public class Prot_Reply_WillPay : ProtocBase
 {
 public static int id = 10046;
@@ -995,6 +989,7 @@ public override void Reset()
 }
 public override void Serialize(ByteOpWriter oper)
 {
+  oper.WriteInt32(id);
 }
 public override void DeSerialize(ByteOpReader oper)
 {

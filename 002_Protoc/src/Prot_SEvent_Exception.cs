@@ -27,11 +27,9 @@ namespace Protoc
 			tag = oper.ReadInt32();
 		}
 
-		/// <summary>
-		/// Reset leaves tag alone, so a reused instance keeps its last value.
-		/// </summary>
 		public override void Reset()
 		{
+			tag = 0;
 		}
 	}
 }

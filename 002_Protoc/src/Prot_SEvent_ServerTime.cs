@@ -27,11 +27,9 @@ namespace Protoc
 			ticks = oper.ReadInt64();
 		}
 
-		/// <summary>
-		/// Reset leaves ticks unchanged.
-		/// </summary>
 		public override void Reset()
 		{
+			ticks = 0;
 		}
 	}
 }

@@ -8,12 +8,12 @@ namespace Protoc.Model
 	public class FriendData
 	{
 		public long userid;		//用户id
-		public string headIconURL;
+		public string headIconURL = "";
 		public int coin;		//金币数量
 		public int exp;			//经验值
 		public int exp_day;   //天经验值
 		public int exp_day_noWhiteList; //天经验值非白名单
-		public string userName; //用户名
+		public string userName = ""; //用户名
 		public short plantTreeNum;//种植树数量
 		public short plantTreeSuccNum; //种植成功树数量
 		public int curBg; //当前背景

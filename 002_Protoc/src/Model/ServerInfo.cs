@@ -1,5 +1,5 @@
 using System.Net.Sockets;
-using ByteOp;
+using tortaVio.ByteOp;
 
 namespace Protoc.Model
 {

@@ -1,5 +1,5 @@
 using System.Net.Sockets;
-using ByteOp;
+using tortaVio.ByteOp;
 
 namespace Protoc.Model
 {
@@ -11,8 +11,8 @@ namespace Protoc.Model
     public class UserData
     {
 		public long userid;//用户ID，自增长
-		public string account;//账户
-		public string headIconURL;//头像url
+		public string account = "";//账户
+		public string headIconURL = "";//头像url
 		/// <summary>
 		/// Only 0 and 1 are meaningful here, matching the buff period flag described alongside.
 		/// </summary>
@@ -27,7 +27,7 @@ namespace Protoc.Model
 		public long exp_day_time;//当日经验时间
 		public int exp_week;//本周经验
 		public long exp_week_time;//本周经验时间
-		public string userName;//用户昵称
+		public string userName = "";//用户昵称
 		public short dieTreeNum;//用户枯死的树数量
 		public short plantTreeSuccNum;//用户种树成功树数量
 		public int curBg;//当前背景id
