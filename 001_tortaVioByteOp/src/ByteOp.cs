@@ -288,9 +288,8 @@ namespace tortaVio.ByteOp
         #region 公共方法 //
         public void WriteByte(byte data)   // byte没有大小端的问题，不用改
         {
-            // Only the first byte of the 2-byte buffer is written. On a little-endian host that is
-            // the value itself, so 0x41 writes 0x41.
-            bw.Write(BitConverter.GetBytes((short)data), 0, 1);
+            // The byte itself is written, so 0x41 writes 0x41 on any host.
+            bw.Write(data);
         }
 
         public void WriteInt16(Int16 data)   // 将Int16 写入 Stream

@@ -747,18 +747,18 @@ public override void Serialize(ByteOpWriter oper)
   oper.WriteInt32(this.userData.curGround);
   // userData ends with funs as Int16, then three byte-counted lists follow in order: plants,
   // backgrounds, grounds.
-  oper.WriteInt16(this.userData.funs);  byte plantList_count = plantList != null ? (byte)plantList.Count : (byte)0; oper.WriteByte(plantList_count); for (int i = 0; i < plantList_count; i++)
+  oper.WriteInt16(this.userData.funs);  byte plantList_count = plantList != null ? checked((byte)plantList.Count) : (byte)0; oper.WriteByte(plantList_count); for (int i = 0; i < plantList_count; i++)
   {
     PlantData _temp = plantList[i];oper.WriteInt32(_temp.id);
     oper.WriteInt16(_temp.num);
   }
-  // The same byte variable is reused for all three counts; each list is still capped at 255
-  // entries, and a null list is sent as zero.
-  plantList_count = bgList != null ? (byte)bgList.Count : (byte)0; oper.WriteByte(plantList_count); for (int i = 0; i < plantList_count; i++)
+  // The same byte variable is reused for all three counts; a list of more than 255 entries
+  // throws, and a null list is sent as zero.
+  plantList_count = bgList != null ? checked((byte)bgList.Count) : (byte)0; oper.WriteByte(plantList_count); for (int i = 0; i < plantList_count; i++)
   {
     BgData _temp = bgList[i];oper.WriteInt32(_temp.bgId);
   }
-  plantList_count = groundList != null ? (byte)groundList.Count : (byte)0; oper.WriteByte(plantList_count); for (int i = 0; i < plantList_count; i++)
+  plantList_count = groundList != null ? checked((byte)groundList.Count) : (byte)0; oper.WriteByte(plantList_count); for (int i = 0; i < plantList_count; i++)
   {
     GroundData _temp = groundList[i];oper.WriteInt32(_temp.groundId);
   }}

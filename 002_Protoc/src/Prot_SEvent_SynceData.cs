@@ -205,7 +205,7 @@ namespace Protoc
 		}
 		private void WriteBgBagData(tortaVio.ByteOp.ByteOpWriter oper)
 		{
-			byte len = (byte)(bgBag != null ? bgBag.Count : 0);
+			byte len = checked((byte)(bgBag != null ? bgBag.Count : 0));
 			oper.WriteByte(len);
 			if(len > 0)
 			{
@@ -231,7 +231,7 @@ namespace Protoc
 
 		private void WriteGroundBagData(tortaVio.ByteOp.ByteOpWriter oper)
 		{
-			byte len = (byte)(groundBag != null ? groundBag.Count : 0);
+			byte len = checked((byte)(groundBag != null ? groundBag.Count : 0));
 			oper.WriteByte(len);
 			if(len > 0)
 			{
@@ -257,7 +257,7 @@ namespace Protoc
 
 		private void WritePlantBagData(tortaVio.ByteOp.ByteOpWriter oper)
 		{
-			byte len = (byte)(plantBag != null ? plantBag.Count : 0);
+			byte len = checked((byte)(plantBag != null ? plantBag.Count : 0));
 			oper.WriteByte(len);
 			if(len > 0)
 			{

@@ -1752,9 +1752,9 @@ namespace Protoc
 			oper.WriteInt32(userData.curGround);
 			//
 			//plantList
-			byte plantListCount = plantList != null? (byte)plantList.Count : (byte)0;
-			// Count byte for the plant list. A list of 256 entries casts to 0, so none of them are
-			// written.
+			byte plantListCount = plantList != null? checked((byte)plantList.Count) : (byte)0;
+			// Count byte for the plant list. A list of more than 255 entries throws here instead of
+			// being cut short.
 			oper.WriteByte(plantListCount);
 			for(int i = 0; i < plantListCount; i++)
 			{
@@ -1765,8 +1765,8 @@ namespace Protoc
 			}
 			//
 			//bgList
-			byte bgListCount = bgList != null? (byte)bgList.Count : (byte)0;
-			// The bg list count is capped by the byte cast in the same way as the plant list.
+			byte bgListCount = bgList != null? checked((byte)bgList.Count) : (byte)0;
+			// The bg list count throws past 255 in the same way as the plant list.
 			oper.WriteByte(bgListCount);
 			for(int i = 0; i < bgListCount; i++)
 			{
@@ -1775,8 +1775,8 @@ namespace Protoc
 			}
 			//
 			//groundList
-			byte groundListCount = groundList != null? (byte)groundList.Count : (byte)0;
-			// The ground list count is capped by the byte cast in the same way.
+			byte groundListCount = groundList != null? checked((byte)groundList.Count) : (byte)0;
+			// The ground list count throws past 255 in the same way.
 			oper.WriteByte(groundListCount);
 			for(int i = 0; i < groundListCount; i++)
 			{
