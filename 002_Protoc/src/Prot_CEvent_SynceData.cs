@@ -210,8 +210,8 @@ namespace Protoc
 			}
 		}
 		/// <summary>
-		/// Same byte-count limit as the other lists: entries past the truncated count are silently
-		/// dropped.
+		/// Same byte-count limit as the other lists, but a bag of more than 255 entries throws
+		/// instead of being cut short.
 		/// </summary>
 		private void WriteBgBagData(tortaVio.ByteOp.ByteOpWriter oper)
 		{
