@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using tortaVio.ByteOp;
+using Protoc.Define;
 
 
 namespace Protoc  
@@ -36,7 +37,7 @@ public abstract class ProtocBase
 
 public class Prot_Reply_DefaultWhiteList : ProtocBase
 {
-public static int id = 10252;
+public static int id = ProtId.DefaultWhiteList_Reply;
 public override int GetId
 {
   get { return id; }
@@ -79,7 +80,7 @@ public override void DeSerialize(ByteOpReader oper)
 /// </summary>
 public class Prot_Reply_BugCollect : ProtocBase
 {
-public static int id = 10082;
+public static int id = ProtId.BugCollect_Reply;
 public override int GetId
 {
   get { return id; }
@@ -97,7 +98,7 @@ public override void DeSerialize(ByteOpReader oper)
 }
 public class Prot_Reply_BuyRealTree : ProtocBase
 {
-public static int id = 10064;
+public static int id = ProtId.BuyRealTree_Reply;
 public override int GetId
 {
   get { return id; }
@@ -135,7 +136,7 @@ public override void DeSerialize(ByteOpReader oper)
 }
 public class Prot_Reply_FansNum : ProtocBase
 {
-public static int id = 10042;
+public static int id = ProtId.FansNum_Reply;
 public override int GetId
 {
   get { return id; }
@@ -157,7 +158,7 @@ public override void DeSerialize(ByteOpReader oper)
 }
 public class Prot_Reply_ForestBuffActivityInfo : ProtocBase
 {
-public static int id = 10302;
+public static int id = ProtId.ForestBuffActivityInfo_Reply;
 public override int GetId
 {
   get { return id; }
@@ -188,7 +189,7 @@ public override void DeSerialize(ByteOpReader oper)
 }
 public class Prot_Reply_ForestBuffAddition : ProtocBase
 {
-public static int id = 10036;
+public static int id = ProtId.ForestBuffAddition_Reply;
 public override int GetId
 {
   get { return id; }
@@ -216,7 +217,7 @@ public override void DeSerialize(ByteOpReader oper)
 }
 public class Prot_Reply_ForestBuffStateData : ProtocBase
 {
-public static int id = 10112;
+public static int id = ProtId.ForestBuffStateData_Reply;
 public override int GetId
 {
   get { return id; }
@@ -243,7 +244,7 @@ public override void DeSerialize(ByteOpReader oper)
 }
 public class Prot_Reply_ForestMapEditUseInfo : ProtocBase
 {
-public static int id = 10102;
+public static int id = ProtId.ForestMapEditUseInfo_Reply;
 public override int GetId
 {
   get { return id; }
@@ -268,7 +269,7 @@ public override void DeSerialize(ByteOpReader oper)
 }
 public class Prot_Reply_FriendOp : ProtocBase
 {
-public static int id = 10022;
+public static int id = ProtId.FriendOp_Reply;
 public override int GetId
 {
   get { return id; }
@@ -293,7 +294,7 @@ public override void DeSerialize(ByteOpReader oper)
 }
 public class Prot_Reply_FriendListData : ProtocBase
 {
-public static int id = 10020;
+public static int id = ProtId.FriendListData_Reply;
 public override int GetId
 {
   get { return id; }
@@ -340,7 +341,7 @@ public override void DeSerialize(ByteOpReader oper)
 }
 public class Prot_Reply_GetInviteAward : ProtocBase
 {
-public static int id = 10034;
+public static int id = ProtId.GetInviteAward_Reply;
 public override int GetId
 {
   get { return id; }
@@ -368,7 +369,7 @@ public override void DeSerialize(ByteOpReader oper)
 }
 public class Prot_Reply_GetShareAward : ProtocBase
 {
-public static int id = 10040;
+public static int id = ProtId.GetShareAward_Reply;
 public override int GetId
 {
   get { return id; }
@@ -395,7 +396,7 @@ public override void DeSerialize(ByteOpReader oper)
 }
 public class Prot_Reply_InviteAwardInfo : ProtocBase
 {
-public static int id = 10202;
+public static int id = ProtId.InviteAwardInfo_Reply;
 public override int GetId
 {
   get { return id; }
@@ -429,7 +430,7 @@ public override void DeSerialize(ByteOpReader oper)
 }
 public class Prot_Reply_InviteRegister : ProtocBase
 {
-public static int id = 10030;
+public static int id = ProtId.InviteRegister_Reply;
 public override int GetId
 {
   get { return id; }
@@ -451,7 +452,7 @@ public override void DeSerialize(ByteOpReader oper)
 }
 public class Prot_Reply_InviteSuccList : ProtocBase
 {
-public static int id = 10032;
+public static int id = ProtId.InviteSuccList_Reply;
 public override int GetId
 {
   get { return id; }
@@ -487,7 +488,7 @@ public override void DeSerialize(ByteOpReader oper)
 }
 public class Prot_Reply_Logout : ProtocBase
 {
-public static int id = 10014;
+public static int id = ProtId.Logout_Reply;
 public override int GetId
 {
   get { return id; }
@@ -509,7 +510,7 @@ public override void DeSerialize(ByteOpReader oper)
 }
 public class Prot_Reply_DayPlantData : ProtocBase
 {
-public static int id = 10028;
+public static int id = ProtId.DayPlantData_Reply;
 public override int GetId
 {
   get { return id; }
@@ -547,7 +548,7 @@ public override void DeSerialize(ByteOpReader oper)
 }
 public class Prot_Reply_OPM_CurAllMaxData : ProtocBase
 {
-public static int id = 700002;
+public static int id = ProtId.CurAllMaxData_OPM_Reply;
 public override int GetId
 {
   get { return id; }
@@ -575,7 +576,7 @@ public override void DeSerialize(ByteOpReader oper)
 }
 public class Prot_Reply_RealTreeSellList : ProtocBase
 {
-public static int id = 10062;
+public static int id = ProtId.RealTreeSellList_Reply;
 public override int GetId
 {
   get { return id; }
@@ -614,7 +615,7 @@ public override void DeSerialize(ByteOpReader oper)
 }
 public class Prot_Reply_RegisterAccount : ProtocBase
 {
-public static int id = 10004;
+public static int id = ProtId.RegisterAccount_Reply;
 public override int GetId
 {
   get { return id; }
@@ -639,7 +640,7 @@ public override void DeSerialize(ByteOpReader oper)
 }
 public class Prot_Reply_ResetPW : ProtocBase
 {
-public static int id = 10010;
+public static int id = ProtId.ResetPW_Reply;
 public override int GetId
 {
   get { return id; }
@@ -661,7 +662,7 @@ public override void DeSerialize(ByteOpReader oper)
 }
 public class Prot_Reply_ResetPWSMSCode : ProtocBase
 {
-public static int id = 10006;
+public static int id = ProtId.ResetPWSMSCode_Reply;
 public override int GetId
 {
   get { return id; }
@@ -686,7 +687,7 @@ public override void DeSerialize(ByteOpReader oper)
 }
 public class Prot_Reply_ResetPWSMSCodeVerity : ProtocBase
 {
-public static int id = 10008;
+public static int id = ProtId.ResetPWSMSCodeVerity_Reply;
 public override int GetId
 {
   get { return id; }
@@ -708,7 +709,7 @@ public override void DeSerialize(ByteOpReader oper)
 }
 public class Prot_Reply_DownLoadBaseData : ProtocBase
 {
-public static int id = 10016;
+public static int id = ProtId.DownLoadBaseData_Reply;
 public override int GetId
 {
   get { return id; }
@@ -803,7 +804,7 @@ public override void DeSerialize(ByteOpReader oper)
 }
 public class Prot_Reply_StartPay : ProtocBase
 {
-public static int id = 10044;
+public static int id = ProtId.StartPay_Reply;
 public override int GetId
 {
   get { return id; }
@@ -837,7 +838,7 @@ public override void DeSerialize(ByteOpReader oper)
 }
 public class Prot_Reply_TeachTips : ProtocBase
 {
-public static int id = 10402;
+public static int id = ProtId.TeachTips_Reply;
 public override int GetId
 {
   get { return id; }
@@ -875,7 +876,7 @@ public override void DeSerialize(ByteOpReader oper)
 }
 public class Prot_Reply_UpLoadBaseData : ProtocBase
 {
-public static int id = 10018;
+public static int id = ProtId.UpLoadBaseData_Reply;
 public override int GetId
 {
   get { return id; }
@@ -900,7 +901,7 @@ public override void DeSerialize(ByteOpReader oper)
 }
 public class Prot_Reply_UpPayRest : ProtocBase
 {
-public static int id = 10048;
+public static int id = ProtId.UpPayRest_Reply;
 public override int GetId
 {
   get { return id; }
@@ -928,7 +929,7 @@ public override void DeSerialize(ByteOpReader oper)
 }
 public class Prot_Reply_UseBuffCoin : ProtocBase
 {
-public static int id = 10038;
+public static int id = ProtId.UseBuffCoin_Reply;
 public override int GetId
 {
   get { return id; }
@@ -952,7 +953,7 @@ public override void DeSerialize(ByteOpReader oper)
 }
 public class Prot_Reply_VersionVerifition : ProtocBase
 {
-public static int id = 10072;
+public static int id = ProtId.VersionVerifition_Reply;
 public override int GetId
 {
   get { return id; }
@@ -979,7 +980,7 @@ public override void DeSerialize(ByteOpReader oper)
 }
 public class Prot_Reply_WillPay : ProtocBase
 {
-public static int id = 10046;
+public static int id = ProtId.WillPay_Reply;
 public override int GetId
 {
   get { return id; }

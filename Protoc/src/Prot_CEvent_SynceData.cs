@@ -9,7 +9,7 @@ namespace Protoc
 	/// </summary>
 	public class Prot_CEvent_SynceData : ProtocBase
 	{
-		public static int id = 899994;
+		public static int id = Protoc.Define.ProtId.SynceData_CEvent;
 		public string version;
 		public long uid;
 		public byte endFlag;

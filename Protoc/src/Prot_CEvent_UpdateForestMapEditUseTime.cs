@@ -7,7 +7,7 @@ namespace Protoc
 	/// </summary>
 	public class Prot_CEvent_UpdateForestMapEditUseTime : ProtocBase
 	{
-		public static int id = 10103;
+		public static int id = Protoc.Define.ProtId.UpdateForestMapEditUseTime_CEvent;
 		public long userid;
 		public byte editType; // 0-addBg 1-addGround 2-reset
 

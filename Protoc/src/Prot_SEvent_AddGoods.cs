@@ -8,7 +8,7 @@ namespace Protoc
 	/// </summary>
 	public class Prot_SEvent_AddGoods : ProtocBase
 	{
-		public static int id = 899980;
+		public static int id = Protoc.Define.ProtId.AddGoods_SEvent;
 
 		public Dictionary<int, int> goods;
 

@@ -7,7 +7,7 @@ namespace Protoc
 	/// </summary>
 	public class Prot_SEvent_BuffOpened : ProtocBase
 	{
-		public static int id = 10050;
+		public static int id = Protoc.Define.ProtId.BuffOpened_SEvent;
 
 		public int buffId;
 

@@ -7,7 +7,7 @@ namespace Protoc
 	/// </summary>
 	public class Prot_SEvent_Disconnect : ProtocBase
 	{
-		public static int id = 899996;
+		public static int id = Protoc.Define.ProtId.Disconnect_SEvent;
 
 		public override int GetId
 		{

@@ -7,7 +7,7 @@ namespace Protoc
 	/// </summary>
 	public class Prot_SEvent_Exception : ProtocBase
 	{
-		public static int id = 899997;
+		public static int id = Protoc.Define.ProtId.Exception_SEvent;
 
 		public int tag;
 

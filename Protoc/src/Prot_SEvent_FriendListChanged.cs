@@ -7,7 +7,7 @@ namespace Protoc
 	/// </summary>
 	public class Prot_SEvent_FriendListChanged : ProtocBase
 	{
-		public static int id = 10023;
+		public static int id = Protoc.Define.ProtId.FriendListChanged_SEvent;
 		//0-delete  1-add
 		public byte op;
 

@@ -7,7 +7,7 @@ namespace Protoc
 	/// </summary>
 	public class Prot_SEvent_HeartBeat : ProtocBase
 	{
-		public static int id = 899999;
+		public static int id = Protoc.Define.ProtId.HeartBeat_SEvent;
 
 		public override int GetId
 		{

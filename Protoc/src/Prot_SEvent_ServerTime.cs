@@ -7,7 +7,7 @@ namespace Protoc
 	/// </summary>
 	public class Prot_SEvent_ServerTime : ProtocBase
 	{
-		public static int id = 899998;
+		public static int id = Protoc.Define.ProtId.ServerTime_SEvent;
 
 		public long ticks;
 

@@ -8,7 +8,7 @@ namespace Protoc
 	/// </summary>
 	public class Prot_SEvent_SynceData : ProtocBase
 	{
-		public static int id = 899995;
+		public static int id = Protoc.Define.ProtId.SynceData_SEvent;
 
 		public Protoc.Define.EnumDefine.SynceDataType dataType;
 		public byte endFlag;

@@ -7,7 +7,7 @@ namespace Protoc
 	/// </summary>
 	public class Prot_SEvent_SynceDataDeviceError : ProtocBase
 	{
-		public static int id = 899993;
+		public static int id = Protoc.Define.ProtId.SynceDataDeviceError_SEvent;
 
 		public override int GetId
 		{

@@ -7,7 +7,7 @@ namespace Protoc
 	/// </summary>
 	public class Prot_SEvent_SynceDataException : ProtocBase
 	{
-		public static int id = 899990;
+		public static int id = Protoc.Define.ProtId.SynceDataException_SEvent;
 
 		public int tag;  //0- 正常存储，游戏不可再玩 1-服务器玩过 2-设备错误 3-servertoken验证失败
 

@@ -7,7 +7,7 @@ namespace Protoc
 	/// </summary>
 	public class Prot_SEvent_SynceDataOver : ProtocBase
 	{
-		public static int id = 899992;
+		public static int id = Protoc.Define.ProtId.SynceDataOver_SEvent;
 
 		public override int GetId
 		{

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using tortaVio.ByteOp;
 using Protoc.Model;
+using Protoc.Define;
 namespace Protoc
 {
 	/// <summary>
@@ -20,7 +21,7 @@ namespace Protoc
 		//selfRank
 		public Int16 selfRank;
 		//
-		public static int id = 10026;
+		public static int id = ProtId.WorldRankData_Reply;
 		//
 		public override int GetId
 		{
@@ -150,7 +151,7 @@ namespace Protoc
 		//platform
 		public byte platform;
 		//
-		public static int id = 10251;
+		public static int id = ProtId.DefaultWhiteList_Req;
 		//
 		public override int GetId
 		{
@@ -194,7 +195,7 @@ namespace Protoc
 		//bug
 		public string bug;
 		//
-		public static int id = 10081;
+		public static int id = ProtId.BugCollect_Req;
 		//
 		public override int GetId
 		{
@@ -258,7 +259,7 @@ namespace Protoc
 		//deviceId
 		public string deviceId;
 		//
-		public static int id = 10063;
+		public static int id = ProtId.BuyRealTree_Req;
 		//
 		public override int GetId
 		{
@@ -327,7 +328,7 @@ namespace Protoc
 		//userId
 		public Int64 userId;
 		//
-		public static int id = 10041;
+		public static int id = ProtId.FansNum_Req;
 		//
 		public override int GetId
 		{
@@ -368,7 +369,7 @@ namespace Protoc
 		//buffId
 		public Int32 buffId;
 		//
-		public static int id = 10301;
+		public static int id = ProtId.ForestBuffActivityInfo_Req;
 		//
 		public override int GetId
 		{
@@ -406,7 +407,7 @@ namespace Protoc
 		//userid
 		public Int64 userid;
 		//
-		public static int id = 10111;
+		public static int id = ProtId.ForestBuffStateData_Req;
 		//
 		public override int GetId
 		{
@@ -450,7 +451,7 @@ namespace Protoc
 		//editType
 		public byte editType;
 		//
-		public static int id = 10101;
+		public static int id = ProtId.ForestMapEditUseInfo_Req;
 		//
 		public override int GetId
 		{
@@ -497,7 +498,7 @@ namespace Protoc
 		//userId
 		public Int64 userId;
 		//
-		public static int id = 10039;
+		public static int id = ProtId.GetShareAward_Req;
 		//
 		public override int GetId
 		{
@@ -542,7 +543,7 @@ namespace Protoc
 		//channel
 		public byte channel;
 		//
-		public static int id = 10001;
+		public static int id = ProtId.AccountValidity_Req;
 		//
 		public override int GetId
 		{
@@ -601,7 +602,7 @@ namespace Protoc
 		//cd
 		public Int32 cd;
 		//
-		public static int id = 10035;
+		public static int id = ProtId.ForestBuffAddition_Req;
 		//
 		public override int GetId
 		{
@@ -676,7 +677,7 @@ namespace Protoc
 		//op
 		public byte op;
 		//
-		public static int id = 10021;
+		public static int id = ProtId.FriendOp_Req;
 		//
 		public override int GetId
 		{
@@ -732,7 +733,7 @@ namespace Protoc
 		//userid
 		public Int64 userid;
 		//
-		public static int id = 10019;
+		public static int id = ProtId.FriendListData_Req;
 		//
 		public override int GetId
 		{
@@ -776,7 +777,7 @@ namespace Protoc
 		//targetAccount
 		public string targetAccount;
 		//
-		public static int id = 10033;
+		public static int id = ProtId.GetInviteAward_Req;
 		//
 		public override int GetId
 		{
@@ -826,7 +827,7 @@ namespace Protoc
 		//userid
 		public Int64 userid;
 		//
-		public static int id = 10201;
+		public static int id = ProtId.InviteAwardInfo_Req;
 		//
 		public override int GetId
 		{
@@ -873,7 +874,7 @@ namespace Protoc
 		//channel
 		public byte channel;
 		//
-		public static int id = 10029;
+		public static int id = ProtId.InviteRegister_Req;
 		//
 		public override int GetId
 		{
@@ -932,7 +933,7 @@ namespace Protoc
 		//uid
 		public Int64 uid;
 		//
-		public static int id = 10031;
+		public static int id = ProtId.InviteSuccList_Req;
 		//
 		public override int GetId
 		{
@@ -989,7 +990,7 @@ namespace Protoc
 		//deviceNumber
 		public string deviceNumber;
 		//
-		public static int id = 10011;
+		public static int id = ProtId.Login_Req;
 		//
 		public override int GetId
 		{
@@ -1082,7 +1083,7 @@ namespace Protoc
 		//channel
 		public byte channel;
 		//
-		public static int id = 10002;
+		public static int id = ProtId.AccountValidity_Reply;
 		//
 		public override int GetId
 		{
@@ -1138,7 +1139,7 @@ namespace Protoc
 		//loginFlag
 		public byte loginFlag;
 		//
-		public static int id = 10012;
+		public static int id = ProtId.Login_Reply;
 		//
 		public override int GetId
 		{
@@ -1200,7 +1201,7 @@ namespace Protoc
 		//isFriend
 		public byte isFriend;
 		//
-		public static int id = 10027;
+		public static int id = ProtId.DayPlantData_Req;
 		//
 		public override int GetId
 		{
@@ -1248,7 +1249,7 @@ namespace Protoc
 	public class Prot_Req_OPM_CurAllMaxData : ProtocBase
 	{
 		//
-		public static int id = 700001;
+		public static int id = ProtId.CurAllMaxData_OPM_Req;
 		//
 		public override int GetId
 		{
@@ -1276,7 +1277,7 @@ namespace Protoc
 	public class Prot_Req_RealTreeSellList : ProtocBase
 	{
 		//
-		public static int id = 10061;
+		public static int id = ProtId.RealTreeSellList_Req;
 		//
 		public override int GetId
 		{
@@ -1312,7 +1313,7 @@ namespace Protoc
 		//channel
 		public byte channel;
 		//
-		public static int id = 10003;
+		public static int id = ProtId.RegisterAccount_Req;
 		//
 		public override int GetId
 		{
@@ -1374,7 +1375,7 @@ namespace Protoc
 		//passWord
 		public string passWord = "";
 		//
-		public static int id = 10009;
+		public static int id = ProtId.ResetPW_Req;
 		//
 		public override int GetId
 		{
@@ -1424,7 +1425,7 @@ namespace Protoc
 		//account
 		public Int64 account;
 		//
-		public static int id = 10005;
+		public static int id = ProtId.ResetPWSMSCode_Req;
 		//
 		public override int GetId
 		{
@@ -1468,7 +1469,7 @@ namespace Protoc
 		//smsCode
 		public Int32 smsCode;
 		//
-		public static int id = 10007;
+		public static int id = ProtId.ResetPWSMSCodeVerity_Req;
 		//
 		public override int GetId
 		{
@@ -1521,7 +1522,7 @@ namespace Protoc
 		//channel
 		public byte channel;
 		//
-		public static int id = 10015;
+		public static int id = ProtId.DownLoadBaseData_Req;
 		//
 		public override int GetId
 		{
@@ -1577,7 +1578,7 @@ namespace Protoc
 		//payChannel
 		public byte payChannel;
 		//
-		public static int id = 10043;
+		public static int id = ProtId.StartPay_Req;
 		//
 		public override int GetId
 		{
@@ -1633,7 +1634,7 @@ namespace Protoc
 	public class Prot_Req_TeachTips : ProtocBase
 	{
 		//
-		public static int id = 10401;
+		public static int id = ProtId.TeachTips_Req;
 		//
 		public override int GetId
 		{
@@ -1682,7 +1683,7 @@ namespace Protoc
 		//groundList
 		public List<GroundData> groundList;
 		//
-		public static int id = 10017;
+		public static int id = ProtId.UpLoadBaseData_Req;
 		//
 		public override int GetId
 		{
@@ -1881,7 +1882,7 @@ namespace Protoc
 		//rest
 		public bool rest;
 		//
-		public static int id = 10047;
+		public static int id = ProtId.UpPayRest_Req;
 		//
 		public override int GetId
 		{
@@ -1962,7 +1963,7 @@ namespace Protoc
 		//deviceId
 		public string deviceId;
 		//
-		public static int id = 10037;
+		public static int id = ProtId.UseBuffCoin_Req;
 		//
 		public override int GetId
 		{
@@ -2015,7 +2016,7 @@ namespace Protoc
 		//verifyType
 		public byte verifyType;
 		//
-		public static int id = 10071;
+		public static int id = ProtId.VersionVerifition_Req;
 		//
 		public override int GetId
 		{
@@ -2072,7 +2073,7 @@ namespace Protoc
 		//ticketId
 		public string ticketId;
 		//
-		public static int id = 10045;
+		public static int id = ProtId.WillPay_Req;
 		//
 		public override int GetId
 		{
@@ -2132,7 +2133,7 @@ namespace Protoc
 		//userid
 		public Int64 userid;
 		//
-		public static int id = 10025;
+		public static int id = ProtId.WorldRankData_Req;
 		//
 		public override int GetId
 		{
@@ -2176,7 +2177,7 @@ namespace Protoc
 		//url
 		public string url;
 		//
-		public static int id = 10091;
+		public static int id = ProtId.ChangeHeadIconURL_CEvent;
 		//
 		public override int GetId
 		{
@@ -2224,7 +2225,7 @@ namespace Protoc
 	public class Prot_CEvent_Disconnect : ProtocBase
 	{
 		//
-		public static int id = 999998;
+		public static int id = ProtId.Disconnect_CEvent;
 		//
 		public override int GetId
 		{
@@ -2252,7 +2253,7 @@ namespace Protoc
 	public class Prot_CEvent_Heartbeat : ProtocBase
 	{
 		//
-		public static int id = 999999;
+		public static int id = ProtId.HeartBeat_CEvent;
 		//
 		public override int GetId
 		{

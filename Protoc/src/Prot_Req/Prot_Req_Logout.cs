@@ -9,7 +9,7 @@ namespace Protoc.Prot_Req
 	/// </summary>
 	public class Prot_Req_Logout : ProtocBase
 	{
-		public static int id = 10013;
+		public static int id = Protoc.Define.ProtId.Logout_Req;
 
 		public string account;
 		public byte channel;
