@@ -1,6 +1,3 @@
-using System.Net.Sockets;
-using tortaVio.ByteOp;
-
 namespace Protoc.Model
 {
     public class RealTreeData
