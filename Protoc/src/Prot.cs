@@ -239,7 +239,7 @@ public override void Serialize(ByteOpWriter oper)
 public override void DeSerialize(ByteOpReader oper)
 {
   // Only a byte of exactly 1 counts as open; any other value, including 2, reads as false.
-  this.openState = (oper.ReadByte()==1?true:false);  this.outTime = oper.ReadInt64();
+  this.openState = oper.ReadByte() == 1;  this.outTime = oper.ReadInt64();
 }
 }
 public class Prot_Reply_ForestMapEditUseInfo : ProtocBase
@@ -607,8 +607,7 @@ public override void DeSerialize(ByteOpReader oper)
     list = new List<RealTreeSellData>();
     for (int i = 0; i < list_count; i++)
     {
-      RealTreeSellData tmpData = new RealTreeSellData(){activityIndex = oper.ReadInt32(),  plantId = oper.ReadInt32()};
-      list.Add(tmpData);
+      list.Add(new RealTreeSellData(){activityIndex = oper.ReadInt32(),  plantId = oper.ReadInt32()});
     }
   }
 }
@@ -748,20 +747,20 @@ public override void Serialize(ByteOpWriter oper)
   oper.WriteInt32(this.userData.curGround);
   // userData ends with funs as Int16, then three byte-counted lists follow in order: plants,
   // backgrounds, grounds.
-  oper.WriteInt16(this.userData.funs);  byte plantList_count = plantList != null ? checked((byte)plantList.Count) : (byte)0; oper.WriteByte(plantList_count); for (int i = 0; i < plantList_count; i++)
+  oper.WriteInt16(this.userData.funs);  byte list_count = plantList != null ? checked((byte)plantList.Count) : (byte)0; oper.WriteByte(list_count); for (int i = 0; i < list_count; i++)
   {
-    PlantData _temp = plantList[i];oper.WriteInt32(_temp.id);
-    oper.WriteInt16(_temp.num);
+    PlantData plant = plantList[i];oper.WriteInt32(plant.id);
+    oper.WriteInt16(plant.num);
   }
   // The same byte variable is reused for all three counts; a list of more than 255 entries
   // throws, and a null list is sent as zero.
-  plantList_count = bgList != null ? checked((byte)bgList.Count) : (byte)0; oper.WriteByte(plantList_count); for (int i = 0; i < plantList_count; i++)
+  list_count = bgList != null ? checked((byte)bgList.Count) : (byte)0; oper.WriteByte(list_count); for (int i = 0; i < list_count; i++)
   {
-    BgData _temp = bgList[i];oper.WriteInt32(_temp.bgId);
+    BgData bg = bgList[i];oper.WriteInt32(bg.bgId);
   }
-  plantList_count = groundList != null ? checked((byte)groundList.Count) : (byte)0; oper.WriteByte(plantList_count); for (int i = 0; i < plantList_count; i++)
+  list_count = groundList != null ? checked((byte)groundList.Count) : (byte)0; oper.WriteByte(list_count); for (int i = 0; i < list_count; i++)
   {
-    GroundData _temp = groundList[i];oper.WriteInt32(_temp.groundId);
+    GroundData ground = groundList[i];oper.WriteInt32(ground.groundId);
   }}
 public override void DeSerialize(ByteOpReader oper)
 {
@@ -776,28 +775,28 @@ public override void DeSerialize(ByteOpReader oper)
     plantList = new List<PlantData>();
     for (int i = 0; i < list_count; i++)
     {
-      PlantData _v1 = new PlantData();
-      _v1.id = oper.ReadInt32();
-      _v1.num = oper.ReadInt16();
-      plantList.Add(_v1);
+      PlantData plant = new PlantData();
+      plant.id = oper.ReadInt32();
+      plant.num = oper.ReadInt16();
+      plantList.Add(plant);
     }
   }  list_count = oper.ReadByte();   if (list_count > 0)
   {
     bgList = new List<BgData>();
     for (int i = 0; i < list_count; i++)
     {
-      BgData _v2 = new BgData();
-      _v2.bgId = oper.ReadInt32();
-      bgList.Add(_v2);
+      BgData bg = new BgData();
+      bg.bgId = oper.ReadInt32();
+      bgList.Add(bg);
     }
   }  list_count = oper.ReadByte();   if (list_count > 0)
   {
     groundList = new List<GroundData>();
     for (int i = 0; i < list_count; i++)
     {
-      GroundData _v3 = new GroundData();
-      _v3.groundId = oper.ReadInt32();
-      groundList.Add(_v3);
+      GroundData ground = new GroundData();
+      ground.groundId = oper.ReadInt32();
+      groundList.Add(ground);
     }
   }
 }

@@ -30,10 +30,10 @@ namespace Protoc
 			oper.WriteByte(len);
 			if(goods != null)
 			{
-				foreach(KeyValuePair<int, int> kep in goods)
+				foreach(KeyValuePair<int, int> pair in goods)
 				{
-					oper.WriteInt32(kep.Key);
-					oper.WriteInt32(kep.Value);
+					oper.WriteInt32(pair.Key);
+					oper.WriteInt32(pair.Value);
 				}
 			}
 		}

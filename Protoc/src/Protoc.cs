@@ -1926,7 +1926,7 @@ namespace Protoc
 			oper.WriteString(ticketId);
 			//
 			//rest
-			oper.WriteByte(rest==true? (byte)1 : (byte)0);
+			oper.WriteByte(rest ? (byte)1 : (byte)0);
 			//
 		}
 
@@ -1946,7 +1946,7 @@ namespace Protoc
 			ticketId = oper.ReadString();
 			//
 			//rest
-			rest = oper.ReadByte() == 1? true : false;
+			rest = oper.ReadByte() == 1;
 			//
 		}
 	}
