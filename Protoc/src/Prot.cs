@@ -8,7 +8,7 @@ namespace Protoc
 using Protoc.Model;
 
 /// <summary>
-/// Base for every reply message: Serialize writes the message id first, then the fields;
+/// Base for every message: Serialize writes the message id first, then the fields;
 /// DeSerialize reads only the fields, so the caller must already have read the id and chosen the
 /// class.
 /// </summary>
